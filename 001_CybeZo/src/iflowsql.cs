@@ -44,7 +44,7 @@ namespace CybeZo
         {
             // A null date column maps to a fixed sentinel DateTime, so callers must compare
             // against that value to detect null.
-            if (rec[field] == DBNull.Value) return SqlDateTime.Null.Value;
+            if (rec[field] == DBNull.Value) return SqlDateTime.MinValue.Value;
             return (DateTime)rec[field];
         }
 

@@ -151,6 +151,7 @@ namespace CybeZo
                     {
                         quoteFlag = true;
                         inQuoteFlag = true;
+                        nextchr = "";
                         continue;
                     }
                     if (line[idx] == ' ')

@@ -166,7 +166,7 @@ namespace SybeRex
         {            
             try
             {
-                return new List<MessageJobDetails>(_tools.dravitix.Jobs_GetList(_tools.apiHandle.Value, System.DateTime.Today));
+                return new List<MessageJobDetails>(_tools.dravitix.Jobs_GetList(_tools.apiHandle.Value, date));
             }
             catch (Exception e)
             {

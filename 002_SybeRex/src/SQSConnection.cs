@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.Odbc;
 using System.Data;
+using System.IO;
+using System.Reflection;
 using Microsoft.Win32;
 
 namespace SybeRex
@@ -19,6 +21,16 @@ namespace SybeRex
         public string CustomString { get; set; }
         public string CustomQuery { get; set; }
         public string LastError;
+
+        /// <summary>
+        /// Mono's System.Data lacks the ODBC metadata resource that GetSchema reads, so it is
+        /// taken from the System.Data.Odbc package in the program's folder.
+        /// </summary>
+        static SQSConnection()
+        {
+            AppDomain.CurrentDomain.ResourceResolve += (sender, args) => args.Name != "System.Data.Odbc.OdbcMetaData.xml" ? null :
+                Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "System.Data.Odbc.dll"));
+        }
 
         public string ConnectionString 
         {

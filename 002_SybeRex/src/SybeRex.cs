@@ -110,7 +110,7 @@ namespace SybeRex {
                     Status == MessageJobDetailsJobStatus.
                                   waitingForManualComplete ||
                     Status == MessageJobDetailsJobStatus.
-                                  None) {
+                                  waitingForManualQueue) {
                     if (MessageType == MessageDetailsMessageFormat.MessageSMS)
                         return "images/msg_sms_out.png";
                     if (MessageType == MessageDetailsMessageFormat.MessageFax)
@@ -333,7 +333,7 @@ namespace SybeRex {
                     if (Outbound && Done && StatusDlr == MessageDetailsSMSDLR.FailedSubmission) {
                         return "images/msg_sms_out_err.png";
                     }
-                    if (Outbound && Done && StatusDlr == MessageDetailsSMSDLR.None) {
+                    if (Outbound && Done && StatusDlr == MessageDetailsSMSDLR.NoStatus) {
                         return "images/msg_sms_out_err.png";
                     }
                     if (!Outbound) {

@@ -63,7 +63,7 @@ namespace SybeRex
             textFile t = new textFile();
             // The file is opened before Data is cleared. So if opening fails, the old records
             // stay.
-            t.openFile(_cache_path, CybeZo.textFile.fileTypes.tabDel);
+            t.openFile(_cache_path, CybeZo.textFile.fileTypes.tab);
             Data.Clear();
             
             while (t.readRecord())

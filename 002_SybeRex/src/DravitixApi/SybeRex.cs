@@ -806,23 +806,23 @@ namespace SybeRex.DravitixApi {
         }
 
         /// <remarks/>
-        public ElvenoContactList[] ElvenoGetContactLists(long handle, long customerCode) {
-            return base.Channel.ElvenoGetContactLists(handle, customerCode);
+        public EswitchContactList[] EswitchGetContactLists(long handle, long customerCode) {
+            return base.Channel.EswitchGetContactLists(handle, customerCode);
         }
         
         /// <remarks/>
-        public string ElvenoGetContactTable(long handle, long customerCode, long listCode) {
-            return base.Channel.ElvenoGetContactTable(handle, customerCode, listCode);
+        public string EswitchGetContactTable(long handle, long customerCode, long listCode) {
+            return base.Channel.EswitchGetContactTable(handle, customerCode, listCode);
         }
 
         /// <remarks/>
-        public ElvenoTelriZaRecord[] ElvenoGetTelriZaWizardData(long handle) {
-            return base.Channel.ElvenoGetTelriZaWizardData(handle);
+        public EswitchTelriZaRecord[] EswitchGetTelriZaWizardData(long handle) {
+            return base.Channel.EswitchGetTelriZaWizardData(handle);
         }
 
         /// <remarks/>
-        public dravitix_webservice_response ElvenoConvertOldTelriZaQlists(long handle) {
-            return base.Channel.ElvenoConvertOldTelriZaQlists(handle);
+        public dravitix_webservice_response EswitchConvertOldTelriZaQlists(long handle) {
+            return base.Channel.EswitchConvertOldTelriZaQlists(handle);
         }
 
 
