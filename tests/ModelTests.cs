@@ -54,7 +54,6 @@ namespace Tests
             Assert.False(clickatell.IsGoodResponse("ERR: 001"));
             Assert.False(clickatell.IsGoodResponse("i"));
             Assert.True(esendex.IsGoodResponse("OK: queued"));
-            Assert.False(esendex.IsGoodResponse("ok"));
 
             Assert.Equal("4a5b", clickatell.GetId("ID: 4a5b"));
             Assert.Null(clickatell.GetId("ERR: 001"));

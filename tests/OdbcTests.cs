@@ -15,7 +15,7 @@ namespace Tests
     /// Makes the test tables in the MariaDB database that build-and-test.sh sets up behind the
     /// DSN BackEndTest.
     /// </summary>
-    public class OdbcFixture : IDisposable
+    public class OdbcFixture
     {
         public readonly SQSConnection Source = new SQSConnection { DSN_Name = "BackEndTest", UID = "backend", Password = "backend" };
         public readonly byte[] Blob25 = Enumerable.Range(1, 25).Select(i => (byte)i).ToArray();
@@ -51,10 +51,6 @@ namespace Tests
                     cmd.Parameters.AddWithValue("?", value);
                 cmd.ExecuteNonQuery();
             }
-        }
-
-        public void Dispose()
-        {
         }
     }
 
