@@ -9,15 +9,15 @@ namespace Tests
 {
     public class SettingsTests
     {
-        // readSettings keeps settings under the ApplicationData folder, which Mono takes from
-        // XDG_CONFIG_HOME: point it at a folder the tests make.
-        private static readonly string ConfigHome = SetConfigHome();
+        private static readonly string ConfigHome;
 
-        private static string SetConfigHome()
+        // readSettings keeps settings under the ApplicationData folder, which Mono takes from
+        // XDG_CONFIG_HOME: point it at a folder the tests make. A static constructor, unlike a
+        // field initializer, surely runs before the first test, even one that reads no field.
+        static SettingsTests()
         {
-            string folder = TempFolder.Make();
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
-            return folder;
+            ConfigHome = TempFolder.Make();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigHome);
         }
 
         private static string SettingsFile(string applicationName)
