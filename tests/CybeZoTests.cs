@@ -31,7 +31,7 @@ namespace Tests
         [Fact]
         public void ReadsCsvRecordsByHeaderName()
         {
-            string file = Write("Name,Mobile,Note\n\"Byrne, Alice\", 0871234567,plain\nBob,0861234567,\"x,y\"\n");
+            string file = Write("Name,Mobile,Note\n\"Byrne, Alice\", 0871234567,plain\nBob,0861234567,\"x,y\"\nCarl, \" 086 1, 2\" ,\n");
             textFile t = new textFile();
 
             Assert.True(t.openFile(file, textFile.fileTypes.csv));
@@ -46,6 +46,10 @@ namespace Tests
             Assert.True(t.readRecord());
             Assert.Equal("Bob", t.getData("name"));
             Assert.Equal("x,y", t.getData("note"));
+
+            Assert.True(t.readRecord());
+            Assert.Equal(" 086 1, 2", t.getData("mobile"));
+            Assert.Equal("", t.getData("note"));
             Assert.True(t.isEof);
             Assert.False(t.readRecord());
             t.close();

@@ -39,14 +39,14 @@ namespace Tests
             return null;
         }
 
-        /// <summary>Munster and the Bakeries list unticked, 20 to 60 employees.</summary>
+        /// <summary>Munster and the Bakeries list unticked, 20 to 40000 employees.</summary>
         private static TelriZa Narrowed()
         {
             TelriZa t = Wizard();
             Location(t.Locations, "Munster").IsChecked = false;
             t.Sectors[1].Children[0].IsChecked = false;
             t.EmployeeLow = 20;
-            t.EmployeeHigh = 60;
+            t.EmployeeHigh = 40000;
             return t;
         }
 
@@ -70,6 +70,7 @@ namespace Tests
 
             d1.IsChecked = false;
             Assert.Null(dublin.IsChecked);
+            Assert.Null(leinster.IsChecked);
             d1.IsChecked = true;
             Assert.True(dublin.IsChecked);
             carlow.IsChecked = false;
@@ -153,7 +154,7 @@ namespace Tests
             TelriZa opened = Wizard();
             opened.OpenQList(Encoding.UTF8.GetBytes(qlist));
             Assert.Equal(20, opened.EmployeeLow);
-            Assert.Equal(60, opened.EmployeeHigh);
+            Assert.Equal(40000, opened.EmployeeHigh);
             Assert.False(Location(opened.Locations, "Munster").IsChecked);
             Assert.True(Location(opened.Locations, "Leinster").IsChecked);
             Assert.True(opened.Sectors[0].IsChecked);

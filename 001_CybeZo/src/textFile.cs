@@ -173,6 +173,7 @@ namespace CybeZo
                         if (inQuoteFlag)
                         {
                             inQuoteFlag = false;
+                            while (idx + 1 < line.Length && line[idx + 1] == ' ') idx++;
                             continue;
                         }
                         else nextchr += line[idx];
@@ -187,6 +188,7 @@ namespace CybeZo
                         }
                         quoteFlag = false;
                         strings.Add(nextchr);
+                        nextchr = "";
                         continue;
                     }
                     nextchr += line[idx];

@@ -110,8 +110,13 @@ namespace SybeRex
         #region Populate Locations which is static
         private void populateLocations()
         {
+            // Locations is replaced here with the collection the tree is built into. This discards
+            // the one made in the constructor.
+            Locations = new ObservableCollection<TelriZaLocation>();
+            TelriZaLocation leinster =
+                new TelriZaLocation { LocationCode = "prov=1", Name = "Leinster" };
             TelriZaLocation dub =
-                new TelriZaLocation { LocationCode = "Dubl", Name = "Dublin All" };
+                new TelriZaLocation("Dubl", "Dublin All", leinster);
             // "N" and "S" match the NS field of a record. The numbered entries match PostCode.
             dub.Children.Add(new TelriZaLocation("N", "All North Dublin", dub));
             dub.Children.Add(new TelriZaLocation("S", "All South Dublin", dub));
@@ -138,11 +143,6 @@ namespace SybeRex
             dub.Children.Add(new TelriZaLocation("22", "Dublin 22", dub));
             dub.Children.Add(new TelriZaLocation("24", "Dublin 24", dub));
 
-            // Locations is replaced here with the collection the tree is built into. This discards
-            // the one made in the constructor.
-            Locations = new ObservableCollection<TelriZaLocation>();
-            TelriZaLocation leinster =
-                new TelriZaLocation { LocationCode = "prov=1", Name = "Leinster" };
             leinster.Children.Add(new TelriZaLocation("Carl", "Carlow", leinster));
             leinster.Children.Add(dub);
             leinster.Children.Add(new TelriZaLocation("Kild", "Kildare", leinster));
@@ -619,8 +619,7 @@ namespace SybeRex
             string tag_value = line.Substring(tag.Length, line.Length - tag.Length);
             try
             {
-                // Parsed as Int16 although the bounds are written from int fields.
-                return Convert.ToInt16(tag_value);
+                return Convert.ToInt32(tag_value);
             }
             catch (FormatException)
             {
