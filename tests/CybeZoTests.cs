@@ -100,7 +100,7 @@ namespace Tests
         {
             Assert.Equal("O''Brien", iflowsql.sqlstring("O'Brien"));
             Assert.Equal("", iflowsql.sqlstring(null));
-            Assert.Equal("O''", iflowsql.sqlstring("O'Brien", 3));
+            Assert.Equal("O''", iflowsql.sqlstring("O'Brien", 2));
             Assert.Equal("Bob", iflowsql.sqlstring("Bob", 10));
             Assert.Equal("null", iflowsql.dbforeignconstraint(0));
             Assert.Equal("null", iflowsql.dbforeignconstraint(null));

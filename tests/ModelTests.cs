@@ -96,7 +96,7 @@ namespace Tests
         {
             Assert.Equal(1, Sms(new string('x', 160), false, false, 0).SizeParts);
             Assert.Equal(2, Sms(new string('x', 159) + "€", false, false, 0).SizeParts);
-            Assert.Equal(0, Sms("", false, false, 0).SizeParts);
+            Assert.Equal(1, Sms("", false, false, 0).SizeParts);
         }
 
         [Fact]

@@ -113,11 +113,11 @@ namespace CybeZo
 
         static public string sqlstring(string sql, short len)
         {
+            // Truncation happens before escaping, so the limit counts the text's own characters
+            // and a cut never splits a doubled quote.
+            if (sql != null && sql.Length > len) sql = sql.Substring(0, len);
             if (sql != null) sql = sql.Replace("'", "''");
             else sql = "";
-            // Truncation happens after escaping, so the limit counts doubled quotes; a cut can
-            // split a pair and leave a lone quote.
-            if (sql.Length > len) sql = sql.Substring(0, len);
             return sql;
         }
 

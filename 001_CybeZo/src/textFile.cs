@@ -45,6 +45,7 @@ namespace CybeZo
         {
             try
             {
+                close();
                 fname = file;
                 strm = new StreamReader(fname);
                 isEof = false;
@@ -54,6 +55,7 @@ namespace CybeZo
             }
             catch (Exception e)
             {
+                close();
                 errorMessage = e.Message;
                 return false;
             }

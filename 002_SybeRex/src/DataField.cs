@@ -45,21 +45,22 @@ namespace SybeRex
                     query = customQuery;
                 }
 
-                OdbcCommand cmd = new OdbcCommand(query, con);
-                OdbcDataReader reader = cmd.ExecuteReader();
-
-                DataTable schemaTable = reader.GetSchemaTable();
-                List<DataField> fields = new List<DataField>();
-
-                foreach (DataRow row in schemaTable.Rows)
+                using (OdbcCommand cmd = new OdbcCommand(query, con))
+                using (OdbcDataReader reader = cmd.ExecuteReader())
                 {
-                    DataField field = new DataField();
-                    field.FieldName = row["COLUMNNAME"].ToString();
-                    field.FieldType = row["DataType"].ToString();
-                    fields.Add(field);
-                }
+                    DataTable schemaTable = reader.GetSchemaTable();
+                    List<DataField> fields = new List<DataField>();
 
-                return fields;
+                    foreach (DataRow row in schemaTable.Rows)
+                    {
+                        DataField field = new DataField();
+                        field.FieldName = row["COLUMNNAME"].ToString();
+                        field.FieldType = row["DataType"].ToString();
+                        fields.Add(field);
+                    }
+
+                    return fields;
+                }
             }
             catch (Exception e)
             {

@@ -122,6 +122,7 @@ namespace SybeRex
                     {
                         res.Add(dsnName, null);
                     }
+                    root.Close();
                 }
                 return res;
             }

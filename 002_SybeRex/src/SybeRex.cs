@@ -299,9 +299,9 @@ namespace SybeRex {
 
                 if (Type == MessageDetailsMessageFormat.MessageSMS) {
                     // This rounds SizeChars up to whole 160-character parts: 160 gives 1, 161
-                    // gives 2, 320 gives 2. An empty SMS gives 0, not the 1 set above.
+                    // gives 2, 320 gives 2. An empty SMS keeps the 1 set above.
                     parts = SizeChars / 160;
-                    if (SizeChars % 160 != 0) {
+                    if (SizeChars % 160 != 0 || parts == 0) {
                         parts++;
                     }
                 }
