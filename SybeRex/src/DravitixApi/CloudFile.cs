@@ -54,8 +54,6 @@ namespace SybeRex.DravitixApi {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int TotalRecordsField;
         
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedField;
-        
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
@@ -248,29 +246,10 @@ namespace SybeRex.DravitixApi {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChangedField;
-                System.ComponentModel.PropertyChangedEventHandler prevHandler;
-                do {
-                    prevHandler = handler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(prevHandler, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, newHandler, prevHandler);
-                } while ((object.ReferenceEquals(handler, prevHandler) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChangedField;
-                System.ComponentModel.PropertyChangedEventHandler prevHandler;
-                do {
-                    prevHandler = handler;
-                    System.ComponentModel.PropertyChangedEventHandler newHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(prevHandler, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, newHandler, prevHandler);
-                } while ((object.ReferenceEquals(handler, prevHandler) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedField;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }

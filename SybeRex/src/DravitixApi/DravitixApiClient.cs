@@ -81,8 +81,6 @@ namespace SybeRex.DravitixApi {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string UserNameField;
         
-        private System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
-
         [System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
@@ -191,38 +189,10 @@ namespace SybeRex.DravitixApi {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler expected;
-                expected = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler actual;
-                actual = expected;
-                do {
-                    expected = actual;
-                    System.ComponentModel.PropertyChangedEventHandler updated;
-                    updated = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(expected, value)));
-                    actual = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedHandler, updated, expected);
-                }
-                while ((object.ReferenceEquals(actual, expected) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler expected;
-                expected = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler actual;
-                actual = expected;
-                do {
-                    expected = actual;
-                    System.ComponentModel.PropertyChangedEventHandler updated;
-                    updated = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(expected, value)));
-                    actual = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedHandler, updated, expected);
-                }
-                while ((object.ReferenceEquals(actual, expected) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged;
-            propertyChanged = this.propertyChangedHandler;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
@@ -265,8 +235,6 @@ namespace SybeRex.DravitixApi {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private long UserCodeField;
-        
-        private System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
         
         [System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -404,38 +372,10 @@ namespace SybeRex.DravitixApi {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler expected;
-                expected = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler actual;
-                actual = expected;
-                do {
-                    expected = actual;
-                    System.ComponentModel.PropertyChangedEventHandler updated;
-                    updated = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(expected, value)));
-                    actual = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedHandler, updated, expected);
-                }
-                while ((object.ReferenceEquals(actual, expected) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler expected;
-                expected = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler actual;
-                actual = expected;
-                do {
-                    expected = actual;
-                    System.ComponentModel.PropertyChangedEventHandler updated;
-                    updated = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(expected, value)));
-                    actual = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedHandler, updated, expected);
-                }
-                while ((object.ReferenceEquals(actual, expected) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged;
-            propertyChanged = this.propertyChangedHandler;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
@@ -475,8 +415,6 @@ namespace SybeRex.DravitixApi {
         private decimal totalField;
         
         private decimal vatRateField;
-        
-        private System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
         
         [System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -628,38 +566,10 @@ namespace SybeRex.DravitixApi {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler expected;
-                expected = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler actual;
-                actual = expected;
-                do {
-                    expected = actual;
-                    System.ComponentModel.PropertyChangedEventHandler updated;
-                    updated = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(expected, value)));
-                    actual = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedHandler, updated, expected);
-                }
-                while ((object.ReferenceEquals(actual, expected) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler expected;
-                expected = this.propertyChangedHandler;
-                System.ComponentModel.PropertyChangedEventHandler actual;
-                actual = expected;
-                do {
-                    expected = actual;
-                    System.ComponentModel.PropertyChangedEventHandler updated;
-                    updated = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(expected, value)));
-                    actual = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedHandler, updated, expected);
-                }
-                while ((object.ReferenceEquals(actual, expected) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged;
-            propertyChanged = this.propertyChangedHandler;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
