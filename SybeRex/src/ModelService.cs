@@ -8,8 +8,7 @@ namespace SybeRex
     public class ServiceProvider
     {
         /// <summary>
-        /// These numbers match the Code values set in Populate. GetId switches on the raw value 2
-        /// for Clickatell, so renumbering breaks id parsing.
+        /// The Code values that Populate gives the providers and that GetId switches on.
         /// </summary>
         public enum ProviderCodes
         {
@@ -61,13 +60,13 @@ namespace SybeRex
         }
 
         /// <summary>
-        /// Only Clickatell (code 2) yields a message id; every other provider gets an empty string.
+        /// Only Clickatell yields a message id; every other provider gets an empty string.
         /// </summary>
         public string GetId(string response)
         {
             switch (Code)
             {
-                case 2:
+                case (int)ProviderCodes.Clickatell:
                     return clickatell_msgid(response);
                 default:
                     return "";
@@ -126,7 +125,7 @@ namespace SybeRex
             // settings and keeps the constructor's UsePlusInAddress and ErrorResponse.
             if (includeCustom)
             {
-                tmpProvider.Code = -1;
+                tmpProvider.Code = (int)ServiceProvider.ProviderCodes.Custom;
                 tmpProvider.Name = string.Format("Custom: {0}", paramTools.settingCustomName);
                 tmpProvider.URL = paramTools.settingCustomUrl;
                 tmpProvider.GoodResponse = paramTools.settingCustomGood;
@@ -139,7 +138,7 @@ namespace SybeRex
 
             // sms1.cardboardfish.com:9001/HTTPSMS?S=H&UN=username&P=password&DA=number&SA=senderid&M=Hello
             tmpProvider = new ServiceProvider();
-            tmpProvider.Code = 5;
+            tmpProvider.Code = (int)ServiceProvider.ProviderCodes.CardboardFish;
             tmpProvider.Name = "CardboardFish";
             // Templates leave out the scheme and mark fields between ^^ pairs.
             tmpProvider.URL = @"sms1.cardboardfish.com:9001/HTTPSMS?S=H&UN=^^username^^&P=^^password^^&DA=^^toaddress^^&SA=^^senderid^^&M=^^message^^";
@@ -150,7 +149,7 @@ namespace SybeRex
 
             // https://api.clickatell.com/http/sendmsg?api_id={yourapiid}&user={yourusername}&password={yourpassword}&to=447712345678&text=Hellow&from=447812345678
             tmpProvider = new ServiceProvider();
-            tmpProvider.Code = 2;
+            tmpProvider.Code = (int)ServiceProvider.ProviderCodes.Clickatell;
             tmpProvider.Name = "Clickatell";
             tmpProvider.URL = @"api.clickatell.com/http/sendmsg?api_id=^^account^^&user=^^username^^&password=^^password^^&to=^^toaddress^^&from=^^senderid^^&scheduled_time=^^sendtime^^&text=^^message^^";
             // "id" matches the "ID:" reply prefix that clickatell_msgid parses for the message id.
@@ -172,7 +171,7 @@ namespace SybeRex
             //        &Body=Hello+World
 
             tmpProvider = new ServiceProvider();
-            tmpProvider.Code = 3;
+            tmpProvider.Code = (int)ServiceProvider.ProviderCodes.eSendex;
             tmpProvider.Name = "eSendex";
             tmpProvider.URL = "www.esendex.com/secure/messenger/formpost/SendSMS.aspx?account=^^account^^&username=^^username^^&password=^^password^^" +
                 "&recipient=^^toaddress^^&originator=^^senderid^^&body=^^message^^";
@@ -188,7 +187,7 @@ namespace SybeRex
             //      &msg=[message] 
 
             tmpProvider = new ServiceProvider();
-            tmpProvider.Code = 1;
+            tmpProvider.Code = (int)ServiceProvider.ProviderCodes.DravitixNet;
             tmpProvider.Name = "DRAVITIX.NET";
             // This entry has a bare host and no template, and it keeps the default "ok:" good
             // response.
@@ -200,7 +199,7 @@ namespace SybeRex
             ProvidersList.Add(tmpProvider);
 
             tmpProvider = new ServiceProvider();
-            tmpProvider.Code = 4;
+            tmpProvider.Code = (int)ServiceProvider.ProviderCodes.DravitixTest;
             tmpProvider.Name = "DRAVITIX Test Mode";
             // This uses the same API as the live entry, with testMode=1 added to the query.
             tmpProvider.URL = @"www.dravitix.net/api/sendsms.aspx?id=^^username^^&auth=^^password^^&toMobile=^^toaddress^^&fromMobile=^^senderid^^&sendtime=^^sendtime^^&msg=^^message^^&testMode=1";
@@ -214,7 +213,7 @@ namespace SybeRex
             // http://gw1.smsmessagesite.com/sms.php?id=111&pw=111&dnr=111&snr=111&ddt=111&msg=111
             // INPUT 2 : SENDTIME (Date time format DDMMYYHHmm)
             tmpProvider = new ServiceProvider();
-            tmpProvider.Code = 6;
+            tmpProvider.Code = (int)ServiceProvider.ProviderCodes.Mach;
             tmpProvider.Name = "Mach";
             tmpProvider.URL = "gw1.smsmessagesite.com/sms.php?id=^^username^^&pw=^^password^^&dnr=^^toaddress^^&snr=^^senderid^^&ddt=^^sendtime^^&msg=^^message^^";
             tmpProvider.DelaySendFeature = true;
@@ -229,7 +228,7 @@ namespace SybeRex
             // http://gw1.aql.com/sms/postmsg.php?username=demo&password=demo&to_num=441111111&orig=COOLZ&message=hi+there
             // SENDTIME YYYY-MM-DD+HH:MM:SS
             tmpProvider = new ServiceProvider();
-            tmpProvider.Code = 7;
+            tmpProvider.Code = (int)ServiceProvider.ProviderCodes.Aql;
             tmpProvider.Name = "AQL";
             tmpProvider.URL = "gw1.aql.com/sms/postmsg.php?username=^^username^^&password=^^password^^&to_num=^^toaddress^^&orig=^^senderid^^&sendtime=^^sendtime^^&message=^^message^^";
             tmpProvider.DelaySendFeature = true;
@@ -244,7 +243,7 @@ namespace SybeRex
 
             // http://www.smsmada.com/sendsms.php?user=my_username&password=my_password&mobile=447080000000&senderid=my_ordernumber1&message=test_message
             tmpProvider = new ServiceProvider();
-            tmpProvider.Code = 8;
+            tmpProvider.Code = (int)ServiceProvider.ProviderCodes.SMSMADA;
             tmpProvider.Name = "SMS MADA";
             tmpProvider.URL = "www.smsmada.com/sendsms.php?user=^^username^^&password=^^password^^&mobile=^^toaddress^^&senderid=^^senderid^^&message=^^message^^";
             tmpProvider.DelaySendFeature = false;
