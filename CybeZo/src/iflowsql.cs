@@ -69,13 +69,13 @@ namespace CybeZo
 
                 // Reads the blob in 10-byte chunks; a chunk shorter than the buffer marks the end,
                 // and its bytes are copied after the loop.
-                long iRetVal = rec.GetBytes(colIdx, startPos, outbyte2, (int)0, (int)bufferSize);
+                long iRetVal = rec.GetBytes(colIdx, startPos, outbyte2, 0, bufferSize);
                 while (iRetVal == bufferSize)
                 {
                     Buffer.BlockCopy(outbyte2, 0, outbyte, (int)startPos, (int)iRetVal);
 
                     startPos += bufferSize;
-                    iRetVal = rec.GetBytes(colIdx, startPos, outbyte2, (int)0, (int)bufferSize);
+                    iRetVal = rec.GetBytes(colIdx, startPos, outbyte2, 0, bufferSize);
                 }
 
                 Buffer.BlockCopy(outbyte2, 0, outbyte, (int)startPos, (int)iRetVal);
