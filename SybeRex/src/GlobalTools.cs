@@ -337,7 +337,7 @@ namespace SybeRex
                             }
                             catch (Exception)
                             {
-                                this.settingEmailSmptSSLPort = 0x1d1;
+                                this.settingEmailSmptSSLPort = 465;
                             }
                         }
                     }
@@ -558,11 +558,11 @@ namespace SybeRex
         public static string ByteArrayToHexString(byte[] Bytes)
         {
             StringBuilder builder = new StringBuilder();
-            string str = "0123456789ABCDEF";
-            foreach (byte num in Bytes)
+            string hexDigits = "0123456789ABCDEF";
+            foreach (byte b in Bytes)
             {
-                builder.Append(str[num >> 4]);
-                builder.Append(str[num & 15]);
+                builder.Append(hexDigits[b >> 4]);
+                builder.Append(hexDigits[b & 15]);
             }
             return builder.ToString();
         }
@@ -617,17 +617,17 @@ namespace SybeRex
         {
             if (this.settingLogActive)
             {
-                string str2 = string.Format("{0:HH:mm}: {1}", DateTime.Now, message);
+                string text = string.Format("{0:HH:mm}: {1}", DateTime.Now, message);
                 try
                 {
                     StreamWriter writer = new StreamWriter(this.TodaysLogfile(), true);
-                    str2 = str2.Replace("<nl>", Environment.NewLine);
-                    writer.WriteLine(str2);
+                    text = text.Replace("<nl>", Environment.NewLine);
+                    writer.WriteLine(text);
                     writer.Close();
                 }
                 catch (Exception exception)
                 {
-                    str2 = string.Format("Writing to log exception: {0}", exception.Message);
+                    text = string.Format("Writing to log exception: {0}", exception.Message);
                 }
             }
         }
@@ -651,12 +651,12 @@ namespace SybeRex
         {
             try
             {
-                DirectoryInfo info = new DirectoryInfo(this.envApplicationData);
-                foreach (FileInfo info2 in info.GetFiles("*.log"))
+                DirectoryInfo folder = new DirectoryInfo(this.envApplicationData);
+                foreach (FileInfo file in folder.GetFiles("*.log"))
                 {
-                    if ((DateTime.Today - info2.LastWriteTime).Days > iDays)
+                    if ((DateTime.Today - file.LastWriteTime).Days > iDays)
                     {
-                        info2.Delete();
+                        file.Delete();
                     }
                 }
             }
@@ -676,20 +676,20 @@ namespace SybeRex
                 }
                 SQSConnection item = null;
                 StreamReader reader = new StreamReader(path, true);
-                string str2 = reader.ReadLine();
-                while (!string.IsNullOrEmpty(str2))
+                string line = reader.ReadLine();
+                while (!string.IsNullOrEmpty(line))
                 {
-                    if ((str2.Length > 13) && (str2.Substring(0, 12) == "[Connection "))
+                    if ((line.Length > 13) && (line.Substring(0, 12) == "[Connection "))
                     {
                         if (item != null)
                         {
                             this.Connections.Add(item);
                         }
                         item = new SQSConnection();
-                        str2 = reader.ReadLine();
+                        line = reader.ReadLine();
                         continue;
                     }
-                    KeyValuePair<string, string> keyValuePair = this.GetKeyValuePair(str2);
+                    KeyValuePair<string, string> keyValuePair = this.GetKeyValuePair(line);
                     if (keyValuePair.Key.ToLower() == "defaultconnection")
                     {
                         this.DefaultConnection = Convert.ToInt16(keyValuePair.Value);
@@ -722,7 +722,7 @@ namespace SybeRex
                     {
                         item.CustomQuery = keyValuePair.Value.Replace(@"\n", "\n");
                     }
-                    str2 = reader.ReadLine();
+                    line = reader.ReadLine();
                 }
                 if (item != null)
                 {
@@ -761,16 +761,16 @@ namespace SybeRex
                     File.Delete(path);
                 }
                 StreamWriter writer = new StreamWriter(path, true);
-                string str2 = string.Format("[General]{0}DefaultConnection={1}{0}", Environment.NewLine, this.DefaultConnection);
-                writer.Write(str2);
+                string text = string.Format("[General]{0}DefaultConnection={1}{0}", Environment.NewLine, this.DefaultConnection);
+                writer.Write(text);
                 for (int i = 1; i <= this.Connections.Count; i++)
                 {
                     SQSConnection connection = this.Connections[i - 1];
-                    string str3 = connection.CustomQuery;
-                    str3 = str3.Replace("\n", @"\n");
-                    str3 = str3.Replace("\r", "");
-                    str2 = string.Format("[Connection {1}]{0}Name={2}{0}DSN={3}{0}UID={4}{0}Password={5}{0}Database={6}{0}CustomString={7}{0}CustomQuery={8}{0}", new object[] { Environment.NewLine, i, connection.Name, connection.DSN_Name, connection.UID, connection.SavePassword ? connection.Password : "", connection.Database, connection.CustomString, str3 });
-                    writer.Write(str2);
+                    string customQuery = connection.CustomQuery;
+                    customQuery = customQuery.Replace("\n", @"\n");
+                    customQuery = customQuery.Replace("\r", "");
+                    text = string.Format("[Connection {1}]{0}Name={2}{0}DSN={3}{0}UID={4}{0}Password={5}{0}Database={6}{0}CustomString={7}{0}CustomQuery={8}{0}", new object[] { Environment.NewLine, i, connection.Name, connection.DSN_Name, connection.UID, connection.SavePassword ? connection.Password : "", connection.Database, connection.CustomString, customQuery });
+                    writer.Write(text);
                 }
                 writer.Close();
             }
@@ -782,18 +782,18 @@ namespace SybeRex
 
         public static string ByteSizeToString(int sizeInBytes)
         {
-            double num;
-            if (sizeInBytes < 0x400)
+            double size;
+            if (sizeInBytes < 1024)
             {
                 return string.Format("{0} bytes", sizeInBytes);
             }
-            if (sizeInBytes < 0x100000)
+            if (sizeInBytes < 1048576)
             {
-                num = twoDecimalPlaces((double) sizeInBytes / 0x400);
-                return string.Format("{0} Kb", num);
+                size = twoDecimalPlaces((double) sizeInBytes / 1024);
+                return string.Format("{0} Kb", size);
             }
-            num = twoDecimalPlaces((double) sizeInBytes / 0x100000);
-            return string.Format("{0} Mb", num);
+            size = twoDecimalPlaces((double) sizeInBytes / 1048576);
+            return string.Format("{0} Mb", size);
         }
 
         private static double twoDecimalPlaces(double val)
@@ -849,10 +849,10 @@ namespace SybeRex
                 int count = 0;
                 while (!string.IsNullOrEmpty(str))
                 {
-                    string str2 = string.Format("File{0}=", count);
-                    if (str.Substring(0, str2.Length) == str2)
+                    string prefix = string.Format("File{0}=", count);
+                    if (str.Substring(0, prefix.Length) == prefix)
                     {
-                        this.TiffFiles.Add(str.Substring(str2.Length, str.Length - str2.Length));
+                        this.TiffFiles.Add(str.Substring(prefix.Length, str.Length - prefix.Length));
                         count++;
                     }
                     str = sr.ReadLine();
@@ -877,17 +877,17 @@ namespace SybeRex
                 {
                     return;
                 }
-                int num = Convert.ToInt16(str.Substring(6, str.Length - 6));
-                for (int i = 0; i < num; i++)
+                int count = Convert.ToInt16(str.Substring(6, str.Length - 6));
+                for (int i = 0; i < count; i++)
                 {
                     short index = 6;
                     if (i > 9)
                     {
-                        index = (short) (index + 1);
+                        index++;
                     }
-                    if (i > 0x63)
+                    if (i > 99)
                     {
-                        index = (short) (index + 1);
+                        index++;
                     }
                     str = sr.ReadLine();
                     if (str.Length < index)
@@ -908,51 +908,51 @@ namespace SybeRex
 
         public static string formatCurrency(decimal amount, short places, long currencyCode, short symbolType, bool beforeValue)
         {
-            string str = "N" + places.ToString();
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
+            string format = "N" + places.ToString();
+            string symbol = "";
+            string isoCode = "";
+            string currency = "";
+            string result = "";
             switch (currencyCode)
             {
                 case 1L:
-                    str2 = "€";
-                    str3 = "EUR";
+                    symbol = "€";
+                    isoCode = "EUR";
                     break;
 
                 case 2L:
-                    str2 = "£";
-                    str3 = "GBP";
+                    symbol = "£";
+                    isoCode = "GBP";
                     break;
 
                 case 3L:
-                    str2 = "$";
-                    str3 = "USD";
+                    symbol = "$";
+                    isoCode = "USD";
                     break;
             }
             switch (symbolType)
             {
                 case 0:
-                    str4 = "";
+                    currency = "";
                     break;
 
                 case 1:
-                    str4 = str2;
+                    currency = symbol;
                     break;
 
                 case 2:
-                    str4 = str3;
+                    currency = isoCode;
                     break;
             }
             if (beforeValue)
             {
-                str5 = string.Format("{0} {1}", str4, amount.ToString(str));
+                result = string.Format("{0} {1}", currency, amount.ToString(format));
             }
             else
             {
-                str5 = string.Format("{1} {0}", str4, amount.ToString(str));
+                result = string.Format("{1} {0}", currency, amount.ToString(format));
             }
-            return str5;
+            return result;
         }
 
         public bool DRAVITIX_Authenticate()
@@ -969,7 +969,7 @@ namespace SybeRex
             }
             catch (Exception exception)
             {
-                this.log(string.Format("authenticate exception: " + exception.Message, new object[0]));
+                this.log("authenticate exception: " + exception.Message);
                 return false;
             }
         }
@@ -1016,8 +1016,8 @@ namespace SybeRex
                 {
                     return 0;
                 }
-                int num = Convert.ToInt16(this.settingPopupsDelay);
-                return ((num * 60) * 0x3e8);
+                int minutes = Convert.ToInt16(this.settingPopupsDelay);
+                return minutes * 60 * 1000;
             }
         }
 
