@@ -433,56 +433,56 @@ namespace SybeRex
         #region Save Qlist
         public string GetQList(string selectionName)
         {
-            string searchXML = string.Empty;
+            string qList = string.Empty;
             // The section names and the "EmployeeLow: "/"EmployeeHigh: " tags must stay identical
             // to what OpenQList and _parse_general_detail look for. Count is LastCount from the
             // last CalcSelection.
-            searchXML = string.Format("[General]{0}Type: TelriZa{0}Name: {1}{0}Count: {2}{0}{3}: {4}{0}{5}: {6}{0}",
+            qList = string.Format("[General]{0}Type: TelriZa{0}Name: {1}{0}Count: {2}{0}{3}: {4}{0}{5}: {6}{0}",
                     Environment.NewLine, selectionName, LastCount, TAG_EMPLOW, EmployeeLow, TAG_EMPHIGH, EmployeeHigh);
 
-            searchXML += string.Format("[SelectedLocations]{0}", Environment.NewLine);
+            qList += string.Format("[SelectedLocations]{0}", Environment.NewLine);
             foreach (TelriZaLocation l in _selected_locations) 
             {
-                searchXML += string.Format("{0}{1}",l.LocationCode,Environment.NewLine);
+                qList += string.Format("{0}{1}",l.LocationCode,Environment.NewLine);
             }
 
-            searchXML += string.Format("[SelectedEntireSectors]{0}", Environment.NewLine);
+            qList += string.Format("[SelectedEntireSectors]{0}", Environment.NewLine);
             List<string> essSectors = stringList_selected_entiresectors();
             foreach (string s in essSectors)
             {
-                searchXML += string.Format("{0}{1}",s,Environment.NewLine);
+                qList += string.Format("{0}{1}",s,Environment.NewLine);
             }
             
-            searchXML += string.Format("[SelectedPartialSectors]{0}", Environment.NewLine);
+            qList += string.Format("[SelectedPartialSectors]{0}", Environment.NewLine);
             List<KeyValuePair<string,string>> epsSectors = stringList_selected_partialsector();
             foreach (var s in epsSectors)
             {
                 // Partial sectors are written as "sectorId,listId", the form SectorOrList splits
                 // on.
-                searchXML += string.Format("{0},{1}{2}", s.Key,s.Value,Environment.NewLine);
+                qList += string.Format("{0},{1}{2}", s.Key,s.Value,Environment.NewLine);
             }
 
-            searchXML += string.Format("[NonSelectedLocations]{0}", Environment.NewLine);
+            qList += string.Format("[NonSelectedLocations]{0}", Environment.NewLine);
             foreach (TelriZaLocation l in _nonselected_locations)
             {
-                searchXML += string.Format("{0}{1}",l.LocationCode,Environment.NewLine);
+                qList += string.Format("{0}{1}",l.LocationCode,Environment.NewLine);
             }
 
-            searchXML += string.Format("[NonSelectedEntireSectors]{0}", Environment.NewLine);
+            qList += string.Format("[NonSelectedEntireSectors]{0}", Environment.NewLine);
             List<string> nonEssSectors = stringList_nonselected_entiresectors();
             foreach (string s in nonEssSectors)
             {
-                searchXML += string.Format("{0}{1}",s,Environment.NewLine);
+                qList += string.Format("{0}{1}",s,Environment.NewLine);
             }
 
-            searchXML += string.Format("[NonSelectedPartialSectors]{0}", Environment.NewLine);
+            qList += string.Format("[NonSelectedPartialSectors]{0}", Environment.NewLine);
             List<KeyValuePair<string,string>> nonEpsSectors = stringList_nonselected_partialsector();
             foreach (var s in nonEpsSectors)
             {
-                searchXML += string.Format("{0},{1}{2}", s.Key,s.Value,Environment.NewLine);
+                qList += string.Format("{0},{1}{2}", s.Key,s.Value,Environment.NewLine);
             }
 
-            return searchXML;
+            return qList;
         }
         #endregion
 
